@@ -15,6 +15,7 @@ namespace LocadoraCarros
 
             Console.WriteLine("Digite a capacidade de passageiros desejada de 1 a 7: ");
             var qtdPessoas = int.Parse(Console.ReadLine());
+            if (qtdPessoas > 7) { Console.WriteLine("Capacidade invalida!"); return; }
 
             Console.WriteLine("Digite a data inicio da reserva (utilize o formato DD/MM/AAAA):");
             var dtIn = Console.ReadLine();
@@ -46,8 +47,19 @@ namespace LocadoraCarros
             // The range checks above only print a warning and carry on, so an out-of-range value
             // or an impossible date such as 31/02 still reaches this constructor and throws
             // ArgumentOutOfRangeException.
-            DateTime DtInicial = new DateTime(anoIn, mesIn, diaIn);
-            DateTime DtFinal = new DateTime(anoFin, mesFin, diaFin);
+            // That exception is caught here, and the program ends without a reservation.
+            DateTime DtInicial, DtFinal;
+            try
+            {
+                DtInicial = new DateTime(anoIn, mesIn, diaIn);
+                DtFinal = new DateTime(anoFin, mesFin, diaFin);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                Console.WriteLine("Data invalida!");
+                return;
+            }
+            if (DtFinal < DtInicial) { Console.WriteLine("Data Final invalida!"); return; }
 
             var src = locService.ObterCarroMaisEmConta(qtdPessoas, DtInicial, DtFinal);
             // The price is printed as a whole number followed by a literal ",00", so any cents in
