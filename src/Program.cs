@@ -61,10 +61,10 @@ namespace LocadoraCarros
             }
             if (DtFinal < DtInicial) { Console.WriteLine("Data Final invalida!"); return; }
 
-            var src = locService.ObterCarroMaisEmConta(qtdPessoas, DtInicial, DtFinal);
+            var carro = locService.ObterCarroMaisEmConta(qtdPessoas, DtInicial, DtFinal);
             // The price is printed as a whole number followed by a literal ",00", so any cents in
             // Valor are not shown in that form.
-            Console.WriteLine("A melhor opção encontrada é a " + src.Nome + " no valor de R$ " + src.Valor.ToString() + ",00");
+            Console.WriteLine("A melhor opção encontrada é a " + carro.Nome + " no valor de R$ " + carro.Valor.ToString() + ",00");
             Console.WriteLine("Pressione ENTER para sair...");
             Console.Read();
         }
